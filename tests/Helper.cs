@@ -24,6 +24,17 @@ namespace Cyronex.DataArcUI.Tests
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly Timer timer = new Timer { Interval = 50 };
 
+        /// <summary>
+        /// The ODBC driver manager reads the folder of its data sources once a process: one data
+        /// source, ArchiveDSN, for all the tests.
+        /// </summary>
+        static Helper()
+        {
+            var odbc = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dataarc-odbc")).FullName;
+            File.WriteAllText(Path.Combine(odbc, "odbc.ini"), "[ArchiveDSN]\nDriver=none\n");
+            Environment.SetEnvironmentVariable("ODBCSYSINI", odbc);
+        }
+
         public Helper()
         {
             timer.Tick += delegate
@@ -38,14 +49,34 @@ namespace Cyronex.DataArcUI.Tests
             timer.Start();
         }
 
-        /// <summary>Lines of the store as "domain name value", the first word the domain.</summary>
+        /// <summary>
+        /// Writes the store, a storage directory and then lines of "domain name value", and starts
+        /// the program on it.
+        /// </summary>
         protected void Open(params string[] lines)
         {
-            File.WriteAllLines(store, lines.Select(l => l.Replace(' ', '\t')));
+            var storage = new[] { "params storage_root /", "params storage_path srv/archive/" };
+            File.WriteAllLines(store, storage.Concat(lines).Select(l => l.Replace(' ', '\t')));
             Environment.SetEnvironmentVariable("DATA_ARC_STORE", store);
+            Reopen();
+        }
+
+        /// <summary>Starts the program again on the store as it is.</summary>
+        protected void Reopen()
+        {
+            Close();
             form = new FormMain();
             form.Show();
             Application.DoEvents();
+        }
+
+        void Close()
+        {
+            if (form != null)
+            {
+                typeof(FormMain).GetField("forceClosing", Members).SetValue(form, true);
+                form.Dispose();
+            }
         }
 
         /// <summary>Answers the next dialog that opens over FormMain.</summary>
@@ -59,10 +90,10 @@ namespace Cyronex.DataArcUI.Tests
             return dialog => Find<Button>(dialog, button).PerformClick();
         }
 
-        /// <summary>A control by name, or a button by its text.</summary>
+        /// <summary>A control by name, a child before a grandchild, or a button by its text.</summary>
         protected static T Find<T>(Control parent, string name) where T : Control
         {
-            return parent.Controls.Find(name, true).OfType<T>().FirstOrDefault()
+            return parent.Controls.Find(name, false).Concat(parent.Controls.Find(name, true)).OfType<T>().FirstOrDefault()
                 ?? All(parent).OfType<T>().First(c => c.Text.Replace("&", "") == name);
         }
 
@@ -74,6 +105,11 @@ namespace Cyronex.DataArcUI.Tests
         protected T Find<T>(string name) where T : Control
         {
             return Find<T>(form, name);
+        }
+
+        protected static void Click(Control parent, string link)
+        {
+            Call(Find<LinkLabel>(parent, link), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
         }
 
         protected static object Call(object target, string method, params object[] args)
@@ -95,8 +131,7 @@ namespace Cyronex.DataArcUI.Tests
         public void Dispose()
         {
             timer.Dispose();
-            typeof(FormMain).GetField("forceClosing", Members).SetValue(form, true);
-            form.Dispose();
+            Close();
             File.Delete(store);
         }
     }
