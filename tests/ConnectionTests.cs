@@ -88,7 +88,8 @@ namespace Cyronex.DataArcUI.Tests
         [Fact]
         public void RemovedConnectionIsUnregistered()
         {
-            Open("params mx_list mx1;mx2", "params mx1:mx_password pw", "params mx2:mx_password pw");
+            Open("params mx_list mx1;mx2", "params mx1:mx_password pw", "params mx1:storage_root /",
+                "params mx1:storage_path srv/archive/mx1/", "params mx2:mx_password pw");
             OnDialog(Connection("mx3", false));
             Click(form, "linkConnection");
 
@@ -100,6 +101,11 @@ namespace Cyronex.DataArcUI.Tests
             Assert.Equal("mx2", Stored("mx_list"));
             Assert.Null(Stored("mx1:mx_password"));
             Assert.Null(Stored("mx3:mx_password"));
+
+            // A later change of the service storage moves the connections' storage, not back the removed.
+            Find<TextBox>(Find<Control>("storage"), "tbDirectory").Text = "/other";
+            Find<Button>("btnApply").PerformClick();
+            Assert.Equal("mx2", Stored("mx_list"));
             Reopen();
             Assert.Single(Panels());
         }

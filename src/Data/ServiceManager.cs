@@ -383,6 +383,7 @@ namespace Cyronex.DataArcUI.Data
                     return false;
                 }
 
+                mxParamsCollection.RemoveAll(mx => mx.State == State.Removed);
                 foreach (var mx in MXParamsCollection)
                 {
                     mx.State = State.Intact;
