@@ -32,7 +32,9 @@ namespace Cyronex.DataArcUI.Controls
         {
             this.tbDirectory = new System.Windows.Forms.TextBox();
             this.chbUseAuth = new System.Windows.Forms.CheckBox();
+            this.lblUser = new System.Windows.Forms.Label();
             this.tbUser = new System.Windows.Forms.TextBox();
+            this.lblPassword = new System.Windows.Forms.Label();
             this.tbPassword = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
@@ -57,22 +59,40 @@ namespace Cyronex.DataArcUI.Controls
             this.chbUseAuth.UseVisualStyleBackColor = true;
             this.chbUseAuth.CheckedChanged += new System.EventHandler(this.SomethingChanged);
             // 
+            // lblUser
+            // 
+            this.lblUser.AutoSize = true;
+            this.lblUser.Location = new System.Drawing.Point(19, 55);
+            this.lblUser.Name = "lblUser";
+            this.lblUser.Size = new System.Drawing.Size(29, 13);
+            this.lblUser.TabIndex = 2;
+            this.lblUser.Text = "User";
+            // 
             // tbUser
             // 
             this.tbUser.Enabled = false;
-            this.tbUser.Location = new System.Drawing.Point(3, 52);
+            this.tbUser.Location = new System.Drawing.Point(85, 52);
             this.tbUser.Name = "tbUser";
             this.tbUser.Size = new System.Drawing.Size(145, 20);
-            this.tbUser.TabIndex = 2;
+            this.tbUser.TabIndex = 3;
             this.tbUser.TextChanged += new System.EventHandler(this.SomethingChanged);
+            // 
+            // lblPassword
+            // 
+            this.lblPassword.AutoSize = true;
+            this.lblPassword.Location = new System.Drawing.Point(19, 81);
+            this.lblPassword.Name = "lblPassword";
+            this.lblPassword.Size = new System.Drawing.Size(53, 13);
+            this.lblPassword.TabIndex = 4;
+            this.lblPassword.Text = "Password";
             // 
             // tbPassword
             // 
             this.tbPassword.Enabled = false;
-            this.tbPassword.Location = new System.Drawing.Point(162, 52);
+            this.tbPassword.Location = new System.Drawing.Point(85, 78);
             this.tbPassword.Name = "tbPassword";
             this.tbPassword.Size = new System.Drawing.Size(145, 20);
-            this.tbPassword.TabIndex = 3;
+            this.tbPassword.TabIndex = 5;
             this.tbPassword.UseSystemPasswordChar = true;
             this.tbPassword.TextChanged += new System.EventHandler(this.SomethingChanged);
             // 
@@ -81,11 +101,13 @@ namespace Cyronex.DataArcUI.Controls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tbPassword);
+            this.Controls.Add(this.lblPassword);
             this.Controls.Add(this.tbUser);
+            this.Controls.Add(this.lblUser);
             this.Controls.Add(this.chbUseAuth);
             this.Controls.Add(this.tbDirectory);
             this.Name = "StorageDirectoryEditor";
-            this.Size = new System.Drawing.Size(310, 78);
+            this.Size = new System.Drawing.Size(310, 100);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -94,7 +116,9 @@ namespace Cyronex.DataArcUI.Controls
 
         private TextBox tbDirectory;
         private CheckBox chbUseAuth;
+        private Label lblUser;
         private TextBox tbUser;
+        private Label lblPassword;
         private TextBox tbPassword;
     }
 }

@@ -85,7 +85,9 @@ namespace Cyronex.DataArcUI.Controls
             set
             {
                 chbUseAuth.Visible = !value;
+                lblUser.Visible = !value;
                 tbUser.Visible = !value;
+                lblPassword.Visible = !value;
                 tbPassword.Visible = !value;
             }
         }

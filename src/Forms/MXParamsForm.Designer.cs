@@ -95,13 +95,13 @@ namespace Cyronex.DataArcUI.Forms
             // 
             this.storage.Location = new System.Drawing.Point(28, 88);
             this.storage.Name = "storage";
-            this.storage.Size = new System.Drawing.Size(310, 78);
+            this.storage.Size = new System.Drawing.Size(310, 100);
             this.storage.TabIndex = 5;
             // 
             // chbReplication
             // 
             this.chbReplication.AutoSize = true;
-            this.chbReplication.Location = new System.Drawing.Point(12, 172);
+            this.chbReplication.Location = new System.Drawing.Point(12, 194);
             this.chbReplication.Name = "chbReplication";
             this.chbReplication.Size = new System.Drawing.Size(104, 17);
             this.chbReplication.TabIndex = 6;
@@ -112,7 +112,7 @@ namespace Cyronex.DataArcUI.Forms
             // gbMXCDR
             // 
             this.gbMXCDR.Controls.Add(this.dsnMXCDR);
-            this.gbMXCDR.Location = new System.Drawing.Point(12, 195);
+            this.gbMXCDR.Location = new System.Drawing.Point(12, 217);
             this.gbMXCDR.Name = "gbMXCDR";
             this.gbMXCDR.Size = new System.Drawing.Size(330, 105);
             this.gbMXCDR.TabIndex = 7;
@@ -129,7 +129,7 @@ namespace Cyronex.DataArcUI.Forms
             // gbArchiveCDR
             // 
             this.gbArchiveCDR.Controls.Add(this.dsnArchiveCDR);
-            this.gbArchiveCDR.Location = new System.Drawing.Point(12, 306);
+            this.gbArchiveCDR.Location = new System.Drawing.Point(12, 328);
             this.gbArchiveCDR.Name = "gbArchiveCDR";
             this.gbArchiveCDR.Size = new System.Drawing.Size(330, 105);
             this.gbArchiveCDR.TabIndex = 8;
@@ -146,7 +146,7 @@ namespace Cyronex.DataArcUI.Forms
             // btnOK
             // 
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOK.Location = new System.Drawing.Point(186, 420);
+            this.btnOK.Location = new System.Drawing.Point(186, 442);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 9;
@@ -156,7 +156,7 @@ namespace Cyronex.DataArcUI.Forms
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(267, 420);
+            this.btnCancel.Location = new System.Drawing.Point(267, 442);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 10;
@@ -169,7 +169,7 @@ namespace Cyronex.DataArcUI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(354, 455);
+            this.ClientSize = new System.Drawing.Size(354, 477);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.gbArchiveCDR);
