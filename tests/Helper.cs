@@ -128,10 +128,15 @@ namespace Cyronex.DataArcUI.Tests
             return File.ReadAllLines(store).Select(l => l.Split('\t')).Where(v => v[0] == domain && v[1] == name).Select(v => v[2]).FirstOrDefault();
         }
 
+        /// <summary>
+        /// Also takes what the test left in the thread's queue, such as the quit message of Exit,
+        /// which would otherwise end the next test's first dialog at once.
+        /// </summary>
         public void Dispose()
         {
             timer.Dispose();
             Close();
+            Application.DoEvents();
             File.Delete(store);
         }
     }

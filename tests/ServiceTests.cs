@@ -128,6 +128,7 @@ namespace Cyronex.DataArcUI.Tests
 
             Field<ToolStripMenuItem>(form, "tsmiExit").PerformClick();
             Assert.True(form.IsDisposed);
+            Assert.False(Field<NotifyIcon>(form, "notifyIcon").Visible);
         }
     }
 }

@@ -237,6 +237,7 @@ namespace Cyronex.DataArcUI.Forms
         private void Exit()
         {
             forceClosing = true;
+            notifyIcon.Visible = false;
             Application.Exit();
         }
 
