@@ -89,7 +89,8 @@ namespace Cyronex.DataArcUI.Tests
         public void RemovedConnectionIsUnregistered()
         {
             Open("params mx_list mx1;mx2", "params mx1:mx_password pw", "params mx1:storage_root /",
-                "params mx1:storage_path srv/archive/mx1/", "params mx2:mx_password pw");
+                "params mx1:storage_path srv/archive/mx1/", "params mx2:mx_password pw", "params mx2:storage_root /",
+                "params mx2:storage_path srv/archive/mx2/");
             OnDialog(Connection("mx3", false));
             Click(form, "linkConnection");
 
@@ -108,6 +109,12 @@ namespace Cyronex.DataArcUI.Tests
             Assert.Equal("mx2", Stored("mx_list"));
             Reopen();
             Assert.Single(Panels());
+
+            // Removed together with a change of the service storage: still unregistered.
+            Click(Panel("mx2"), "linkRemove");
+            Find<TextBox>(Find<Control>("storage"), "tbDirectory").Text = "/third";
+            Find<Button>("btnApply").PerformClick();
+            Assert.Null(Stored("mx2:mx_password"));
         }
     }
 }

@@ -126,6 +126,11 @@ namespace Cyronex.DataArcUI.Tests
             Call(form, "notifyIcon_DoubleClick", null, EventArgs.Empty);
             Assert.True(form.Visible);
 
+            // The end of the user's session is not held back by the tray.
+            var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            Call(form, "FormMain_FormClosing", null, shutdown);
+            Assert.False(shutdown.Cancel);
+
             Field<ToolStripMenuItem>(form, "tsmiExit").PerformClick();
             Assert.True(form.IsDisposed);
             Assert.False(Field<NotifyIcon>(form, "notifyIcon").Visible);

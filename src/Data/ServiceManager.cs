@@ -194,7 +194,7 @@ namespace Cyronex.DataArcUI.Data
         {
             var account = DAAPI.GetServiceAccount();
             
-            if (String.IsNullOrEmpty(account) == UseCustomAccount)
+            if ((String.IsNullOrEmpty(account) || account == DAAPI.vSystemAccount) == UseCustomAccount)
             {
                 return true;
             }
@@ -405,7 +405,7 @@ namespace Cyronex.DataArcUI.Data
             {
                 foreach(var mx in mxParamsCollection)
                 {
-                    if (!mx.UseCustomStorage)
+                    if (!mx.UseCustomStorage && mx.State != State.Removed)
                     {
                         mx.CustomStorage.Path = storage.Path + mx.Url;
                         mx.State = State.Modified;

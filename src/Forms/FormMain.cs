@@ -160,10 +160,13 @@ namespace Cyronex.DataArcUI.Forms
         private void updateStatus(string key, string val)
         {
             // This is a plain if, not part of the else chain, so "rebuild_info" also reaches the
-            // final branch. There it splits into one token and nothing further happens.
+            // final branch. There it splits into one token and nothing further happens. The
+            // service's value is no edit of the user's, so Modified keeps its value.
             if (key == "rebuild_info")
             {
+                bool wasModified = modified;
                 chbRebuildDb.Checked = Convert.ToBoolean(val);
+                Modified = wasModified;
             }
             if (key == "data_size_info")
             {
@@ -226,8 +229,9 @@ namespace Cyronex.DataArcUI.Forms
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing from the title bar or from HideToTray only hides the form. Exit sets
-            // forceClosing first, so Application.Exit is not cancelled.
-            if (!forceClosing)
+            // forceClosing first, so Application.Exit is not cancelled, and the end of the
+            // user's session is not cancelled either.
+            if (!forceClosing && e.CloseReason == CloseReason.UserClosing)
             {
                 Hide();
                 e.Cancel = true;
@@ -437,7 +441,12 @@ namespace Cyronex.DataArcUI.Forms
             tbCommunicationPassword.Text = service.Communication.Password;
             tbCommunicationPasswordConfirm.Text = service.Communication.Password;
 
-            // Drops every connection panel before the list is rebuilt from the collection.
+            // Drops and disposes every connection panel before the list is rebuilt from the
+            // collection.
+            foreach (Control control in tpMXConnections.Controls.Cast<Control>().ToList())
+            {
+                control.Dispose();
+            }
             tpMXConnections.Controls.Clear();
             foreach (MXParams mx in service.MXParamsCollection)
             {
@@ -466,6 +475,7 @@ namespace Cyronex.DataArcUI.Forms
             labelBitrate.Visible = useMp3.Checked;
 
             chbTrunc.Checked = service.TruncRequire;
+            groupTrunc.Enabled = chbTrunc.Checked;
             truncDate.Value = service.TruncDate;
             cdrChunk.Text = service.CdrChunk.ToString();
             // The assignments above fire the change handlers, so the flag is cleared last.
@@ -658,7 +668,10 @@ namespace Cyronex.DataArcUI.Forms
             {
                 tbServiceStatus.Text = "Service is not installed";
                 tbServiceStatus.ForeColor = Color.OrangeRed;
-                tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Bold);
+                if (tbServiceStatus.Font.Style != FontStyle.Bold)
+                {
+                    tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Bold);
+                }
             }
             else if (!service.IsRunning())
             {
@@ -666,13 +679,19 @@ namespace Cyronex.DataArcUI.Forms
                 resetArchDataCount();
                 tbServiceStatus.Text = "Service is stopped";
                 tbServiceStatus.ForeColor = Color.OrangeRed;
-                tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Regular);
+                if (tbServiceStatus.Font.Style != FontStyle.Regular)
+                {
+                    tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Regular);
+                }
             }
             else
             {
                 tbServiceStatus.Text = "Service is running";
                 tbServiceStatus.ForeColor = Color.ForestGreen;
-                tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Bold);
+                if (tbServiceStatus.Font.Style != FontStyle.Bold)
+                {
+                    tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Bold);
+                }
             }
             this.Text = String.Format("MXarchive Administrator [v. {0}] — {1}",
                 Assembly.GetExecutingAssembly().GetName().Version.ToString(), tbServiceStatus.Text);
