@@ -441,13 +441,11 @@ namespace Cyronex.DataArcUI.Forms
             tbCommunicationPassword.Text = service.Communication.Password;
             tbCommunicationPasswordConfirm.Text = service.Communication.Password;
 
-            // Drops and disposes every connection panel before the list is rebuilt from the
-            // collection.
-            foreach (Control control in tpMXConnections.Controls.Cast<Control>().ToList())
-            {
-                control.Dispose();
-            }
+            // Drops every connection panel before the list is rebuilt from the collection.
+            var panels = tpMXConnections.Controls.Cast<Control>().ToList();
             tpMXConnections.Controls.Clear();
+            // Clear does not dispose the panels it drops.
+            panels.ForEach(panel => panel.Dispose());
             foreach (MXParams mx in service.MXParamsCollection)
             {
                 if (mx.State != State.Removed)
