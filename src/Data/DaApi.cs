@@ -5,7 +5,7 @@ namespace Cyronex.DataArcUI.Data
 {
     class DAAPI
     {
-        public delegate void SetStatusDelegate(IntPtr domain, IntPtr value, IntPtr name);
+        public delegate void SetStatusDelegate(IntPtr domain, IntPtr name, IntPtr value);
 
         public const string nDomainFlags = "flags";
         public const string nDomainParams = "params";

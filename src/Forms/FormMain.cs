@@ -111,14 +111,12 @@ namespace Cyronex.DataArcUI.Forms
         }
 
         /// <summary>
-        /// The second pointer is read as the key and the third as the text. The first is read and
-        /// dropped.
+        /// The name is read as the key and the value as the text. The domain is not used.
         /// </summary>
-        public void SetStatus(IntPtr domain, IntPtr value, IntPtr name)
+        public void SetStatus(IntPtr domain, IntPtr name, IntPtr value)
         {
-            Marshal.PtrToStringAnsi(domain);
-            string key = Marshal.PtrToStringAnsi(value);
-            string val = Marshal.PtrToStringAnsi(name);
+            string key = Marshal.PtrToStringAnsi(name);
+            string val = Marshal.PtrToStringAnsi(value);
             // Notifications with empty text are ignored.
             if (val.Length == 0)
             {
