@@ -178,7 +178,7 @@ namespace Cyronex.DataArcUI.Forms
                 cdrArchSize += Convert.ToUInt64(val);
                 lblCdrSize.Text = cdrArchSize.ToString() + " Records";
             }
-            else if (key == "service" || key == "db")
+            else if (key == DAAPI.nService || key == DAAPI.nDb)
             {
                 addLogLine(val);
             }
@@ -190,11 +190,11 @@ namespace Cyronex.DataArcUI.Forms
                 MXParams mx = service.MXParamsCollection.FirstOrDefault<MXParams>(x => x.Url == tokens[0]);
                 if (mx != null && tokens.Length > 1)
                 {
-                    if (tokens[1] == "da")
+                    if (tokens[1] == DAAPI.nDA)
                     {
                         addLogLine(val);
                     }
-                    else if (tokens[1] == "cdr")
+                    else if (tokens[1] == DAAPI.nCdr)
                     {
                         mx.Status.Cdr = val;
                     }
