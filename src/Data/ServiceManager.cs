@@ -266,7 +266,6 @@ namespace Cyronex.DataArcUI.Data
 
             Communication = new Communication(port, DAAPI.GetValue(DAAPI.nServicePassword));
 
-            DAAPI.GetValue(DAAPI.nDbInterface);
             UseCustomArchiveDB = DAAPI.GetValue(DAAPI.nDbInterface) == DAAPI.vODBC;
             ArchiveDbDSN = DAAPI.GetValue(DAAPI.nDbSourceName);
             ArchiveDBAccount.User = DAAPI.GetValue(DAAPI.nDbUserName);

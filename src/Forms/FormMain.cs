@@ -187,7 +187,7 @@ namespace Cyronex.DataArcUI.Forms
                 // Other keys take the form "url:kind". The url part is matched against
                 // MXParams.Url. Unknown urls and keys without a colon are ignored.
                 String[] tokens = key.Split(':');
-                MXParams mx = service.MXParamsCollection.FirstOrDefault<MXParams>(x => x.Url == tokens[0]);
+                MXParams mx = service.MXParamsCollection.FirstOrDefault(x => x.Url == tokens[0]);
                 if (mx != null && tokens.Length > 1)
                 {
                     if (tokens[1] == DAAPI.nDA)
@@ -250,7 +250,7 @@ namespace Cyronex.DataArcUI.Forms
         private void fillRangeCount(ComboBox cmb, int range)
         {
             // For example, range 3 adds "1", "2" and "3". A range of 0 adds nothing.
-            cmb.Items.AddRange(Enumerable.Range(1, range).ToArray<int>().Select(x => x.ToString()).ToArray());
+            cmb.Items.AddRange(Enumerable.Range(1, range).Select(x => x.ToString()).ToArray());
         }
 
         private TreeNode CreateNodeCategory(TabPage page)
