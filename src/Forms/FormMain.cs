@@ -664,10 +664,7 @@ namespace Cyronex.DataArcUI.Forms
             {
                 tbServiceStatus.Text = "Service is not installed";
                 tbServiceStatus.ForeColor = Color.OrangeRed;
-                if (tbServiceStatus.Font.Style != FontStyle.Bold)
-                {
-                    tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Bold);
-                }
+                setStatusFontStyle(FontStyle.Bold);
             }
             else if (!service.IsRunning())
             {
@@ -675,22 +672,25 @@ namespace Cyronex.DataArcUI.Forms
                 resetArchDataCount();
                 tbServiceStatus.Text = "Service is stopped";
                 tbServiceStatus.ForeColor = Color.OrangeRed;
-                if (tbServiceStatus.Font.Style != FontStyle.Regular)
-                {
-                    tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Regular);
-                }
+                setStatusFontStyle(FontStyle.Regular);
             }
             else
             {
                 tbServiceStatus.Text = "Service is running";
                 tbServiceStatus.ForeColor = Color.ForestGreen;
-                if (tbServiceStatus.Font.Style != FontStyle.Bold)
-                {
-                    tbServiceStatus.Font = new Font(tbServiceStatus.Font, FontStyle.Bold);
-                }
+                setStatusFontStyle(FontStyle.Bold);
             }
             this.Text = String.Format("MXarchive Administrator [v. {0}] — {1}",
                 Assembly.GetExecutingAssembly().GetName().Version.ToString(), tbServiceStatus.Text);
+        }
+
+        private void setStatusFontStyle(FontStyle style)
+        {
+            // A new font is made only when the style changes.
+            if (tbServiceStatus.Font.Style != style)
+            {
+                tbServiceStatus.Font = new Font(tbServiceStatus.Font, style);
+            }
         }
 
         private void btnStart_Click(object sender, EventArgs e)
